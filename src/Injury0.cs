@@ -54,7 +54,7 @@ namespace paramedic_heals_player
                         if (player_health > 99)
                         {
                             ped.AlwaysKeepTask = false; // Allow Paramedic to calm down
-                        };
+                        }
                     }
                 }
             }
